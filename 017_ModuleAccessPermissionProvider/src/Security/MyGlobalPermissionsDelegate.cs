@@ -4,6 +4,7 @@ using System.Linq;
 
 using EleWise.ELMA.ComponentModel;
 using EleWise.ELMA.Security;
+using EleWise.ELMA.Security.Models;
 using EleWise.ELMA.Services;
 using EleWise.ELMA.Model.Managers;
 using EleWise.ELMA.Model.Services;

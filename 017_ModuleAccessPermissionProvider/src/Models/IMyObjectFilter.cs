@@ -1,0 +1,9 @@
+namespace ModuleAccessPermissionProvider.Models
+{
+	/// <summary>
+	/// Filter of the IMyObject grid.
+	/// </summary>
+	public interface IMyObjectFilter
+	{
+	}
+}
