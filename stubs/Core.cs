@@ -27,18 +27,23 @@ namespace EleWise.ELMA.ComponentModel
 
 	/// <summary>
 	/// The host's start-up: one instance of each [Component] class and each EntityManager subclass of
-	/// the host and the given module assemblies, under its interfaces and base types; then public
-	/// settable properties whose type is registered are filled.
+	/// the host and the given module assemblies, under its interfaces and base types, and a plain
+	/// manager for each entity interface that has none; then public settable properties whose type
+	/// is registered are filled.
 	/// </summary>
 	public static class ComponentManager
 	{
 		internal static Dictionary<Type, List<object>> Services = new Dictionary<Type, List<object>>();
 
+		/// <summary> The module assemblies given to the last Start. </summary>
+		public static Assembly[] Modules = new Assembly[0];
+
 		public static void Start(params Assembly[] modules)
 		{
 			var services = new Dictionary<Type, List<object>>();
 			var instances = new List<object>();
-			foreach (var type in modules.Concat(new[] { typeof(ComponentManager).Assembly }).Distinct().SelectMany(a => a.GetTypes()))
+			var types = modules.Concat(new[] { typeof(ComponentManager).Assembly }).Distinct().SelectMany(a => a.GetTypes()).ToList();
+			foreach (var type in types)
 			{
 				if (type.IsAbstract || type.IsGenericTypeDefinition || !(type.IsDefined(typeof(ComponentAttribute), false) || IsManager(type)))
 					continue;
@@ -49,7 +54,11 @@ namespace EleWise.ELMA.ComponentModel
 				foreach (var i in type.GetInterfaces())
 					Add(services, i, instance);
 			}
+			foreach (var manager in types.Where(t => t.IsInterface && typeof(IEntity<long>).IsAssignableFrom(t)).Select(t => typeof(EntityManager<,>).MakeGenericType(t, typeof(long))))
+				if (!services.ContainsKey(manager))
+					Add(services, manager, Activator.CreateInstance(manager));
 			Services = services;
+			Modules = modules;
 			foreach (var instance in instances)
 				foreach (var p in instance.GetType().GetProperties().Where(p => p.CanWrite && p.GetSetMethod() != null && services.ContainsKey(p.PropertyType)))
 					if (p.GetValue(instance, null) == null)
@@ -132,7 +141,14 @@ namespace EleWise.ELMA.Model.Services
 
 		public static T Create<T>() { return (T)Activator.CreateInstance(TypeOf<T>()); }
 
-		public static Guid UID<T>(bool fromInterface) { return typeof(T).GUID; }
+		public static Guid UID<T>(bool fromInterface) { return UID(typeof(T)); }
+
+		/// <summary> A type's uid, made from its full name (Mono gives interfaces no GUID). </summary>
+		public static Guid UID(Type type)
+		{
+			using (var md5 = System.Security.Cryptography.MD5.Create())
+				return new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(type.FullName)));
+		}
 	}
 }
 

@@ -89,6 +89,12 @@ namespace EleWise.ELMA.Security.Services
 		List<string> LocalizedItemsCategories { get; }
 	}
 
+	/// <summary> Who is signed in to the current request. </summary>
+	public interface IAuthenticationService
+	{
+		IUser GetCurrentUser();
+	}
+
 	public interface IModuleAccessPermissionProvider
 	{
 		Dictionary<string, Permission> GetModuleAccessPermissions();

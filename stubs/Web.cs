@@ -45,20 +45,20 @@ namespace EleWise.ELMA.Web.Mvc
 
 		public TabPanelBuilder TabPanel(string name)
 		{
-			return new TabPanelBuilder(name, ViewContext);
+			return new TabPanelBuilder(name, this);
 		}
 	}
 
 	public class TabPanelBuilder
 	{
 		private readonly string _name;
-		private readonly ViewContext _context;
+		private readonly WebViewPage _page;
 		private readonly TabPanelItemsBuilder _items = new TabPanelItemsBuilder();
 
-		public TabPanelBuilder(string name, ViewContext context)
+		public TabPanelBuilder(string name, WebViewPage page)
 		{
 			_name = name;
-			_context = context;
+			_page = page;
 		}
 
 		public TabPanelBuilder Items(Action<TabPanelItemsBuilder> items)
@@ -69,7 +69,7 @@ namespace EleWise.ELMA.Web.Mvc
 
 		public TabPanelBuilder UseTabProvider(bool use) { return this; }
 
-		/// <summary> Tab headers, then each tab's content; the content is written while the view's writer points at it. </summary>
+		/// <summary> Tab headers, then each tab's content; the page's writers point at the tab while it is written. </summary>
 		public IHtmlString Render()
 		{
 			var html = new StringBuilder("<div class=\"tab-panel\" id=\"" + HttpUtility.HtmlAttributeEncode(_name) + "\"><ul class=\"tabs\">");
@@ -79,10 +79,13 @@ namespace EleWise.ELMA.Web.Mvc
 			foreach (var tab in _items.Tabs)
 			{
 				var writer = new StringWriter();
-				var viewWriter = _context.Writer;
-				_context.Writer = writer;
+				var viewWriter = _page.ViewContext.Writer;
+				_page.ViewContext.Writer = writer;
+				// Mono's WebPages types OutputStack against mscorlib, so it is reached at run time.
+				dynamic output = typeof(WebPageBase).GetProperty("OutputStack").GetValue(_page, null);
+				output.Push(writer);
 				try { if (tab.Body != null) tab.Body(null).WriteTo(writer); }
-				finally { _context.Writer = viewWriter; }
+				finally { output.Pop(); _page.ViewContext.Writer = viewWriter; }
 				html.Append("<div class=\"tab\" title=\"" + HttpUtility.HtmlAttributeEncode(tab.Item.Text) + "\">" + writer + "</div>");
 			}
 			return new HtmlString(html.Append("</div>").ToString());

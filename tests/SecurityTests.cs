@@ -128,7 +128,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		public void S6_RoleTypeOffersRolesPerRight()
 		{
 			var provider = Locator.GetServices<IPermissionRoleTypeProvider>().OfType<RoleType>().Single();
-			var offered = provider.GetTypePermissionRoleStereotypes().ToDictionary(s => s.Permission, s => s.RoleTypes.Distinct().ToList());
+			var offered = provider.GetTypePermissionRoleStereotypes().ToDictionary(s => s.Permission, s => s.RoleTypes.ToList());
 			var all = new[] { RoleType.AllUsers, CommonRoleTypes.Group, CommonRoleTypes.OrganizationItem, CommonRoleTypes.User, CommonRoleTypes.Author };
 
 			Assert.Equal(all, offered[ModulePermissions.ViewItemPermission]);

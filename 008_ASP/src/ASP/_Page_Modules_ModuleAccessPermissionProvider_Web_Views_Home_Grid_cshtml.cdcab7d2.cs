@@ -2,6 +2,7 @@ namespace ASP {
     using System;
     using System.Linq.Expressions;
     using System.Reflection;
+    using EleWise.ELMA;
     using EleWise.ELMA.Model;
     using EleWise.ELMA.Model.Bindings;
     using EleWise.ELMA.Model.Entities;
@@ -63,7 +64,24 @@ namespace ASP {
         }
         
         public override void Execute() {
+            WriteLiteral("\r\n");
+              
+                // The type UID is passed to the catalog Add action so it knows which catalog to
+                // create a record in.
+                var type = InterfaceActivator.UID<ModuleAccessPermissionProvider.Models.IMyObject>(true);
+            
+            WriteLiteral("\r\n");
+            
+            Write(Html.Toolbar("DefaultActionsToolbar", "Toolbar")
 
+.Group("tb-group1")
+.Button(b => { b.Uid("toolbar-action-Add").Text(SR.T("Добавить запись")).IconUrl("#x32/add.png")
+.Url(Url.Action("Add", "Catalogs", new { area = "EleWise.ELMA.BPM.Web.Common", type = type, returnUrl = "/ModuleAccessPermissionProvider.Web/Home/Grid" }));}
+)
+);
+
+            
+            WriteLiteral("\r\n\r\n");
             
             #line 4 "..\..\Modules\ModuleAccessPermissionProvider.Web\Views\Home\Grid.cshtml"
  // "MyObject" is the grid's identifier. Grid state and requests are keyed by it, so it must stay

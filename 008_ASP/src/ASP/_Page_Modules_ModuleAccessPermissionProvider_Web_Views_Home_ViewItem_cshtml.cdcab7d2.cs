@@ -19,6 +19,7 @@ namespace ASP {
     using EleWise.ELMA.Web.Mvc.Html.Toolbar;
     using EleWise.ELMA.Web.Mvc.Models;
     using EleWise.ELMA.Web.Mvc.Models.Grids;
+    using EleWise.ELMA.Web.Mvc.Models.Selectors;
     using ModuleAccessPermissionProvider.Models;
     using System.Web;
     using System.Web.Helpers;
@@ -92,6 +93,15 @@ Write(Html.Toolbar("DefaultActionsToolbar", "Toolbar")
 WriteLiteral("\r\n\r\n");
 
             
+            #line 13 "..\..\Modules\ModuleAccessPermissionProvider\Web\Views\Home\ViewItem.cshtml"
+Write(TabPanel("MyPanel").Items(
+        tabstrip => { 
+        // Only this tab is marked Selected, so the object card opens first.
+        tabstrip.Add(new TabPanelItem { Text = SR.T("Карточка объекта"), Selected = true }).Content(
+    item => new HelperResult(writer =>
+    {
+        WriteLiteralTo(writer, "              ");
+        WriteLiteralTo(writer, "\r\n");
             #line 22 "..\..\Modules\ModuleAccessPermissionProvider.Web\Views\Home\ViewItem.cshtml"
 // The using block closes the form tag when it is disposed. TableFormStart and TableFormEnd must
 // stay inside it so the table is nested in the form.
@@ -111,7 +121,7 @@ WriteLiteral("    <td class=\"dft_table_td_inputs captionCell\">");
             #line hidden
 WriteLiteral("</td>\r\n");
 
-WriteLiteral("    <td class=\"dft_table_td_inputs captionCell\">");
+WriteLiteral("    <td class=\"display-string\">");
 
             
             #line 27 "..\..\Modules\ModuleAccessPermissionProvider.Web\Views\Home\ViewItem.cshtml"
@@ -134,6 +144,26 @@ Write(Html.TableFormEnd());
             #line default
             #line hidden
 }
+        WriteLiteralTo(writer, "             ");
+        WriteLiteralTo(writer, "\r\n");
+    })
+);
+        tabstrip.Add(new TabPanelItem { Text = SR.T("Права доступа"), Selected = false }).Content(item => new HelperResult(writer =>
+    {
+        WriteLiteralTo(writer, "              ");
+        WriteLiteralTo(writer, "<div>\r\n            ");
+        // The "Permissions" partial is rendered with this view's model, so it shows access rights
+        // for the same object.
+        WriteTo(writer, Html.Partial("Permissions"));
+        WriteLiteralTo(writer, "\r\n        </div>\r\n");
+    }));
+        })
+        .UseTabProvider(true)
+        .Render());
+
+            
+            #line default
+            #line hidden
 WriteLiteral("\r\n    ");
 
         }

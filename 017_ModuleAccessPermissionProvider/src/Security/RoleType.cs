@@ -34,15 +34,13 @@ namespace ModuleAccessPermissionProvider.Security
 			var allUserType = CommonRoleTypes.User;
 			var authorType = CommonRoleTypes.Author;
 
-			// allUserType appears twice in this list.
 			var defaultRoles = new[]
 			                   {
 			                   	AllUsers,
 			                   	allGroupType,
 			                   	groupType,
 			                   	allUserType,
-			                   	authorType,
-			                   	allUserType
+			                   	authorType
 			                   };
 
 			return new[]
