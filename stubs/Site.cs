@@ -58,6 +58,12 @@ namespace ASP
 			routes.MapRoute("Account", "{controller}/{action}", new { controller = "Account", action = "Index" }, new[] { typeof(AccountController).Namespace });
 		}
 
+		/// <summary> Mono names no charset on its own; the pages are UTF-8. </summary>
+		protected void Application_BeginRequest()
+		{
+			Response.Charset = "utf-8";
+		}
+
 		static void MapArea(RouteCollection routes, string area, string controllers)
 		{
 			var route = routes.MapRoute(area, area + "/{controller}/{action}/{id}", new { action = "Index", id = UrlParameter.Optional }, new[] { controllers });

@@ -69,6 +69,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		{
 			var response = client.GetAsync(url).Result;
 			Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+			Assert.Equal("utf-8", response.Content.Headers.ContentType.CharSet);
 			return response.Content.ReadAsStringAsync().Result;
 		}
 
