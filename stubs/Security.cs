@@ -239,6 +239,13 @@ namespace EleWise.ELMA.Security
 	public abstract class InstanceSettingsPermissionBase
 	{
 		public abstract IEnumerable<IInstanceSettingsPermission> GetPermissionHolders(object target);
+
+		/// <summary> The rows of the target, from the registered component that holds them; none when no component does. </summary>
+		public static IEnumerable<IInstanceSettingsPermission> RowsOf(object target)
+		{
+			return Locator.GetServices<InstanceSettingsPermissionBase>().Select(p => p.GetPermissionHolders(target)).FirstOrDefault(r => r != null)
+				?? Enumerable.Empty<IInstanceSettingsPermission>();
+		}
 	}
 
 	public abstract class InstanceSettingsPermissionBase<T, TSettings> : InstanceSettingsPermissionBase
@@ -261,8 +268,7 @@ namespace EleWise.ELMA.Security
 	{
 		public bool HasPermission(IUser user, Permission permission, object target)
 		{
-			var rows = Locator.GetServices<InstanceSettingsPermissionBase>().Select(p => p.GetPermissionHolders(target)).FirstOrDefault(r => r != null);
-			return rows != null && rows.Any(r => r.PermissionId == permission.Id
+			return InstanceSettingsPermissionBase.RowsOf(target).Any(r => r.PermissionId == permission.Id
 				&& (r.User != null && r.User.Id == user.Id || r.Group != null && r.Group.Users.Any(u => u.Id == user.Id)));
 		}
 	}

@@ -292,7 +292,7 @@ namespace EleWise.ELMA.Web.Host
 			object target = Managers(type).Select(m => (object)m.LoadOrNull(id)).First(t => t != null);
 			var permissions = Locator.GetServices<IPermissionProvider>().SelectMany(p => p.GetPermissions()).Where(p => p.EntityType != null && p.EntityType.IsAssignableFrom(type)).ToList();
 			var html = new StringBuilder("<h2>" + SR.T("Строки доступа") + "</h2><table class=\"rows\"><tr><th>" + SR.T("Право") + "</th><th>" + SR.T("Пользователь") + "</th><th>" + SR.T("Группа") + "</th></tr>");
-			foreach (var row in Locator.GetServices<InstanceSettingsPermissionBase>().Select(p => p.GetPermissionHolders(target)).FirstOrDefault(r => r != null) ?? new IInstanceSettingsPermission[0])
+			foreach (var row in InstanceSettingsPermissionBase.RowsOf(target))
 				html.Append("<tr><td>" + E(permissions.Where(p => p.Id == row.PermissionId).Select(p => p.Name).FirstOrDefault() ?? row.PermissionId.ToString())
 					+ "</td><td>" + E(row.User) + "</td><td>" + E(row.Group) + "</td></tr>");
 			html.Append("</table><h2>" + SR.T("Роли") + "</h2><ul class=\"roles\">");
