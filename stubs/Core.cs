@@ -125,12 +125,19 @@ namespace EleWise.ELMA.Model.Services
 	{
 		public static Type TypeOf<T>() { return TypeOf(typeof(T)); }
 
+		private static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, Type> Found = new System.Collections.Concurrent.ConcurrentDictionary<Type, Type>();
+
+		/// <summary> Scans the loaded assemblies once per interface; only a found class is kept. </summary>
 		public static Type TypeOf(Type type)
 		{
 			if (!type.IsInterface)
 				return type;
-			return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(Types)
+			Type found;
+			if (Found.TryGetValue(type, out found))
+				return found;
+			found = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(Types)
 				.FirstOrDefault(t => t.IsClass && !t.IsAbstract && type.IsAssignableFrom(t));
+			return found == null ? null : Found.GetOrAdd(type, found);
 		}
 
 		static IEnumerable<Type> Types(Assembly assembly)
