@@ -108,7 +108,7 @@ namespace EleWise.ELMA.Security
 		public static readonly Guid AllUsersGroupUid = new Guid("0b0e1c2f-52c0-4a4e-9a52-5f4d3c1a0001");
 	}
 
-	public enum PermissionType { EntityTypeAccessPermission, EntityInstancePermission }
+	public enum PermissionType { Global, EntityInstancePermission }
 
 	public class PermissionStereotype { }
 
@@ -206,7 +206,8 @@ namespace EleWise.ELMA.Security
 	}
 
 	/// <summary>
-	/// Global rights: asks the IGlobalPermissionsDelegate components with the user's granted ids.
+	/// Global rights: asks the IGlobalPermissionsDelegate components with the user's granted ids; a right of
+	/// another type is not held without a target.
 	/// Rights on a target: asks the IPermissionsDelegate that claims the target's type, else refuses.
 	/// </summary>
 	[Component]
@@ -216,6 +217,8 @@ namespace EleWise.ELMA.Security
 		{
 			var user1 = user as User;
 			var granted = user1 != null ? user1.Permissions : new List<Guid>();
+			if (permission != null && permission.PermissionType != PermissionType.Global)
+				return false;
 			return Locator.GetServices<IGlobalPermissionsDelegate>().Any(d => d.HasPermission(user, permission, granted));
 		}
 

@@ -50,7 +50,7 @@ namespace ModuleAccessPermissionProvider.Tests
 			var permissions = Locator.GetServices<IPermissionProvider>().SelectMany(p => p.GetPermissions()).ToList();
 
 			Assert.Contains(ModulePermissions.ModuleAccessPermission, permissions);
-			Assert.Equal(PermissionType.EntityTypeAccessPermission, ModulePermissions.ModuleAccessPermission.PermissionType);
+			Assert.Equal(PermissionType.Global, ModulePermissions.ModuleAccessPermission.PermissionType);
 			var recordRights = permissions.Where(p => p.PermissionType == PermissionType.EntityInstancePermission).ToList();
 			Assert.Equal(new[] { CommonPermissions.View, CommonPermissions.Edit, CommonPermissions.AdminPermission }, recordRights.Select(p => p.BasePermission));
 			Assert.All(recordRights, p => Assert.Equal(typeof(MyObject), p.EntityType));

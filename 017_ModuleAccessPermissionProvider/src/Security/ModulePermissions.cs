@@ -39,7 +39,7 @@ namespace ModuleAccessPermissionProvider.Security
 				ModuleName,
 				null,
 				Module,
-				PermissionType.EntityTypeAccessPermission
+				PermissionType.Global
 			);
 
 		/// <summary>
