@@ -215,10 +215,10 @@ namespace EleWise.ELMA.Security
 	{
 		public bool HasPermission(IUser user, Permission permission)
 		{
-			var user1 = user as User;
-			var granted = user1 != null ? user1.Permissions : new List<Guid>();
 			if (permission != null && permission.PermissionType != PermissionType.Global)
 				return false;
+			var user1 = user as User;
+			var granted = user1 != null ? user1.Permissions : new List<Guid>();
 			return Locator.GetServices<IGlobalPermissionsDelegate>().Any(d => d.HasPermission(user, permission, granted));
 		}
 
