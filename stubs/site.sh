@@ -33,7 +33,7 @@ start)
   cp "$ROOT/stubs/Site/App_global.asax.compiled" "$SITE/www/bin/"
   cp "$ROOT/stubs/Site/web.config" "$ROOT/stubs/Site/PrecompiledApp.config" "$SITE/www/"
   cp "$ROOT/stubs/Site/Views.web.config" "$VIEWS/web.config"
-  cp "$ROOT"/012_ModulesModuleAccessPermissionPro/src/*.cshtml "$VIEWS/Home/"
+  cp "$ROOT"/ModuleAccessPermissionProvider.Web/Views/Home/*.cshtml "$VIEWS/Home/"
   sed -e "s#SITE#$SITE#g" -e "s#FASTCGI_PORT#$FASTCGI_PORT#g" -e "s#PORT#$PORT#g" "$ROOT/stubs/Site/nginx.conf" > "$SITE/nginx.conf"
   nohup fastcgi-mono-server4 --socket="tcp:127.0.0.1:$FASTCGI_PORT" --applications="/:$SITE/www" --root="$SITE/www" \
     > "$SITE/fastcgi.log" 2>&1 < /dev/null &
