@@ -18,7 +18,7 @@ using Xunit;
 
 namespace ModuleAccessPermissionProvider.Tests
 {
-	/// <summary> The security jobs S1-S7, run through the host's start-up registration. </summary>
+	/// <summary> The security jobs, run through the host's start-up registration. </summary>
 	public class SecurityTests
 	{
 		private readonly User author = new User { UserName = "author" };
@@ -45,7 +45,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S1_ModulePermissionsDeclaresModuleAccessAndRecordRights()
+		public void ModulePermissionsDeclaresModuleAccessAndRecordRights()
 		{
 			var permissions = Locator.GetServices<IPermissionProvider>().SelectMany(p => p.GetPermissions()).ToList();
 
@@ -58,7 +58,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S2_ModuleIdMapsToModuleAccessRight()
+		public void ModuleIdMapsToModuleAccessRight()
 		{
 			var map = Locator.GetServiceNotNull<IModuleAccessPermissionProvider>().GetModuleAccessPermissions();
 
@@ -66,7 +66,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S3_GlobalRightHeldOnlyWhenGranted()
+		public void GlobalRightHeldOnlyWhenGranted()
 		{
 			author.Permissions.Add(ModulePermissions.ModuleAccessPermission.Id);
 
@@ -77,7 +77,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S4_NewRecordGetsAuthorViewAndEditRows()
+		public void NewRecordGetsAuthorViewAndEditRows()
 		{
 			var rows = NewRecord().AccessSettings.ToList();
 
@@ -88,7 +88,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S4_RecordWithRowsIsLeftAsItIs()
+		public void RecordWithRowsIsLeftAsItIs()
 		{
 			var record = InterfaceActivator.Create<IMyObject>();
 			record.CreationAuthor = author;
@@ -101,7 +101,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S5_RecordRightsDecidedByItsRows()
+		public void RecordRightsDecidedByItsRows()
 		{
 			var record = NewRecord();
 
@@ -112,7 +112,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S5_UnclaimedRightsAndOtherTargetsAreRefused()
+		public void UnclaimedRightsAndOtherTargetsAreRefused()
 		{
 			var record = NewRecord();
 			var recordDelegate = Locator.GetServices<IPermissionsDelegate>().OfType<MyObjectPermissionsDelegate>().Single();
@@ -125,7 +125,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S6_RoleTypeOffersRolesPerRight()
+		public void RoleTypeOffersRolesPerRight()
 		{
 			var provider = Locator.GetServices<IPermissionRoleTypeProvider>().OfType<RoleType>().Single();
 			var offered = provider.GetTypePermissionRoleStereotypes().ToDictionary(s => s.Permission, s => s.RoleTypes.ToList());
@@ -139,7 +139,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void S7_ManagersResolveAndKeepRecords()
+		public void ManagersResolveAndKeepRecords()
 		{
 			var record = NewRecord();
 

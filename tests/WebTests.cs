@@ -42,7 +42,7 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 	}
 
-	/// <summary> The pages W1-W4 and their refusals, through HTTP as a browser uses them. </summary>
+	/// <summary> The module's pages and their refusals, through HTTP as a browser uses them. </summary>
 	public class WebTests : IClassFixture<SiteFixture>
 	{
 		private const string Module = "/ModuleAccessPermissionProvider.Web";
@@ -89,22 +89,22 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void W1_IndexWelcomes()
+		public void IndexWelcomes()
 		{
 			Assert.Contains("<h1>Добро пожаловать в Модуль</h1>", Page(SignIn("author"), Module + "/Home/Index"));
 		}
 
 		[Fact]
-		public void W2_W3_AddedRecordShowsInGridAndItsPage()
+		public void AddedRecordShowsInGridAndItsPage()
 		{
 			var author = SignIn("author");
-			var item = AddRecord(author, "Отчёт W2");
+			var item = AddRecord(author, "Отчёт");
 
-			Assert.Contains(">Отчёт W2</a>", Page(author, Module + "/Home/Action"));
+			Assert.Contains(">Отчёт</a>", Page(author, Module + "/Home/Action"));
 			var page = Page(author, item);
 			Assert.Contains("Карточка объекта", page);
 			Assert.Contains("Наименование", page);
-			Assert.Contains("<td class=\"display-string\">Отчёт W2</td>", page);
+			Assert.Contains("<td class=\"display-string\">Отчёт</td>", page);
 			Assert.Contains("Права доступа", page);
 			Assert.Contains("Дополнительные права", page);
 			var settings = Page(author, Link(page, "/EleWise.ELMA.BPM.Web.Security/PermissionManagment/EntityPermissionSettings[^\"]*"));
@@ -113,16 +113,16 @@ namespace ModuleAccessPermissionProvider.Tests
 		}
 
 		[Fact]
-		public void W4_CreatedTaskShowsItsSubject()
+		public void CreatedTaskShowsItsSubject()
 		{
 			var author = SignIn("author");
 			var tasks = Page(author, Module + "/MyTask/Tasks");
 			var create = author.GetAsync(Link(tasks, "[^\"]*/MyTask/Create")).Result;
 			Assert.Equal(HttpStatusCode.Found, create.StatusCode);
-			var added = Post(author, create.Headers.Location.OriginalString, "Subject", "Позвонить W4");
+			var added = Post(author, create.Headers.Location.OriginalString, "Subject", "Позвонить");
 
 			Assert.Equal(Module + "/MyTask/Tasks", added.Headers.Location.OriginalString);
-			Assert.Contains("<td>Позвонить W4</td>", Page(author, Module + "/MyTask/Tasks"));
+			Assert.Contains("<td>Позвонить</td>", Page(author, Module + "/MyTask/Tasks"));
 		}
 
 		[Fact]
