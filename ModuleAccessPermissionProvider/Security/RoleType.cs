@@ -29,18 +29,13 @@ namespace ModuleAccessPermissionProvider.Security
 
 		public IEnumerable<PermissionRoleTypeStereotype> GetTypePermissionRoleStereotypes()
 		{
-			var groupType = CommonRoleTypes.OrganizationItem;
-			var allGroupType = CommonRoleTypes.Group;
-			var allUserType = CommonRoleTypes.User;
-			var authorType = CommonRoleTypes.Author;
-
 			var defaultRoles = new[]
 			                   {
 			                   	AllUsers,
-			                   	allGroupType,
-			                   	groupType,
-			                   	allUserType,
-			                   	authorType
+			                   	CommonRoleTypes.Group,
+			                   	CommonRoleTypes.OrganizationItem,
+			                   	CommonRoleTypes.User,
+			                   	CommonRoleTypes.Author
 			                   };
 
 			return new[]
@@ -58,7 +53,7 @@ namespace ModuleAccessPermissionProvider.Security
 			       		new PermissionRoleTypeStereotype(
 			       			InterfaceActivator.TypeOf<IMyObject>(),
 			       			ModulePermissions.AdminPermission,
-			       			new[] { authorType }
+			       			new[] { CommonRoleTypes.Author }
 			       		),
 			       };
 		}
