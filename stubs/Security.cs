@@ -217,8 +217,8 @@ namespace EleWise.ELMA.Security
 		{
 			if (permission != null && permission.PermissionType != PermissionType.Global)
 				return false;
-			var user1 = user as User;
-			var granted = user1 != null ? user1.Permissions : new List<Guid>();
+			var grantee = user as User;
+			var granted = grantee != null ? grantee.Permissions : new List<Guid>();
 			return Locator.GetServices<IGlobalPermissionsDelegate>().Any(d => d.HasPermission(user, permission, granted));
 		}
 

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace ModuleAccessPermissionProvider.Tests
 {
-	/// <summary> The security jobs, run through the host's start-up registration. </summary>
+	/// <summary> The module's security components, run through the host's start-up registration. </summary>
 	public class SecurityTests
 	{
 		private readonly User author = new User { UserName = "author" };
